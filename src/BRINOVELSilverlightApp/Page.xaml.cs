@@ -1,5 +1,7 @@
+using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
+using GarviNo.CompanyService;
 
 namespace GarviNo
 {
@@ -21,6 +23,19 @@ namespace GarviNo
 		public static void HideLoadingLabel()
 		{
 			page.LoadingLabel.Visibility = Visibility.Collapsed;
+		}
+
+		public static void ShowCompanyControl(int companyId)
+		{
+			var client = new CompanyServiceClient();
+			client.GetCompaniesCompleted += (sender, e) =>
+			{
+				if (e.Error == null)
+				{
+					page.LayoutRoot.Children[0] = new DataGrid { ItemsSource = e.Result.Where(c => c.CompanyId == companyId) };
+				}
+			};
+			client.GetCompaniesAsync();
 		}
 	}
 }
