@@ -30,8 +30,12 @@ namespace GarviNo
 			{
 				this.CompaniesGrid.ItemsSource = null;
 				this.CompaniesGrid.ItemsSource = e.Result;
-				Page.HideLoadingLabel();
 			}
+			else
+			{
+				MessageBox.Show(e.Error.Message);
+			}
+			Page.HideLoadingLabel();
 		}
 
 		private void UserControl_Loaded(

@@ -27,15 +27,8 @@ namespace GarviNo
 
 		public static void ShowCompanyControl(int companyId)
 		{
-			var client = new CompanyServiceClient();
-			client.GetCompaniesCompleted += (sender, e) =>
-			{
-				if (e.Error == null)
-				{
-					page.LayoutRoot.Children[0] = new DataGrid { ItemsSource = e.Result.Where(c => c.CompanyId == companyId) };
-				}
-			};
-			client.GetCompaniesAsync();
+			var companies = (Company[])((CompaniesList)page.LayoutRoot.Children[0]).CompaniesGrid.ItemsSource;
+			page.LayoutRoot.Children[0] = new DataGrid { ItemsSource = companies.Where(c => c.CompanyId == companyId) };
 		}
 	}
 }
